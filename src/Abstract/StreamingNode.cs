@@ -1,0 +1,7 @@
+namespace XMLObjects.Abstract
+{
+    public abstract class StreamingNode
+    {
+        public abstract string Value { get; }
+    }
+}

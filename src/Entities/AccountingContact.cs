@@ -1,0 +1,12 @@
+using System.Xml.Serialization;
+
+namespace XMLObjects.Entities
+{
+    public class AccountingContact : Contact
+    {
+        public AccountingContact()
+        {
+
+        }
+    }
+}

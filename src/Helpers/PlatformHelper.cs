@@ -1,0 +1,14 @@
+#region
+
+using System;
+using System.IO;
+
+#endregion
+
+namespace XMLObjects.Helpers
+{
+    public static class PlatformHelper
+    {
+        public static string GetPath(string s) => s.Replace('\\', Path.DirectorySeparatorChar);
+    }
+}

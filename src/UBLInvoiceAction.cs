@@ -1,0 +1,8 @@
+namespace XMLObjects
+{
+    public enum UBLInvoiceAction
+    {
+        Reader = 1,
+        Writer = 2
+    }
+}
