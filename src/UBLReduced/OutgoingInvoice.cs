@@ -619,6 +619,29 @@ namespace XMLObjects.UBLReduced
     }
 
 
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [SerializableAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true)]
+    public class OutgoingInvoiceInvoiceEnvelopeInvoiceInvoiceLineItemAdditionalItemProperty
+    {
+        private string nameField;
+
+        private string valueField;
+
+        public string Name
+        {
+            get => this.nameField;
+            set => this.nameField = value;
+        }
+
+        public string Value
+        {
+            get => this.valueField;
+            set => this.valueField = value;
+        }
+    }
+
 
     [GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
     [SerializableAttribute()]
@@ -719,6 +742,40 @@ namespace XMLObjects.UBLReduced
         {
             get => this.embeddedDocumentBinaryObjectField;
             set => this.embeddedDocumentBinaryObjectField = value;
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [SerializableAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true)]
+    public class OutgoingInvoiceAttachedDocumentAttachmentEmbeddedDocumentBinaryObject
+    {
+        private string mimeCodeField;
+
+        private string filenameField;
+
+        private byte[] valueField;
+
+        [XmlAttributeAttribute()]
+        public string mimeCode
+        {
+            get => this.mimeCodeField;
+            set => this.mimeCodeField = value;
+        }
+
+        [XmlAttributeAttribute()]
+        public string filename
+        {
+            get => this.filenameField;
+            set => this.filenameField = value;
+        }
+
+        [XmlTextAttribute(DataType = "base64Binary")]
+        public byte[] Value
+        {
+            get => this.valueField;
+            set => this.valueField = value;
         }
     }
 }

@@ -1,0 +1,7 @@
+using System;
+
+namespace Integration.Entities {
+    [Serializable()]
+    public class merRacunStatus {
+    }
+}
