@@ -265,19 +265,19 @@ namespace XMLObjects
                     {
                         var s = new InvoiceLine();
                         try {
-                            s.Cijena = decimal.Parse(e.SelectSingleNode("./cac:Price/cbc:PriceAmount", ns).InnerXml.Replace('.', ','));
+                            s.Cijena = XmlConvert.ToDecimal(e.SelectSingleNode("./cac:Price/cbc:PriceAmount", ns).InnerXml);
                         }catch(Exception ex){
                             s.Cijena = Decimal.Zero;
                         }
 
                         try
                         {
-                            s.Iznos = decimal.Parse(e.SelectSingleNode("./cbc:LineExtensionAmount", ns).InnerXml.Replace('.', ','));
+                            s.Iznos = XmlConvert.ToDecimal(e.SelectSingleNode("./cbc:LineExtensionAmount", ns).InnerXml);
                         }
                         catch (Exception ex) { }
 
                         try {
-                            s.Kolicina = decimal.Parse(e.SelectSingleNode("./cbc:InvoicedQuantity", ns).InnerXml.Replace('.', ','));
+                            s.Kolicina = XmlConvert.ToDecimal(e.SelectSingleNode("./cbc:InvoicedQuantity", ns).InnerXml);
                         }catch(Exception ex){
                             s.Kolicina = Decimal.Zero;
                         }
@@ -289,11 +289,11 @@ namespace XMLObjects
                         }catch(Exception ex1){}
                         try
                         {
-                            s.PDV = decimal.Parse(e.SelectSingleNode("./cac:TaxTotal/cac:TaxSubtotal/cac:TaxCategory/cbc:Percent", ns).InnerXml.Replace('.', ','));
+                            s.PDV = XmlConvert.ToDecimal(e.SelectSingleNode("./cac:TaxTotal/cac:TaxSubtotal/cac:TaxCategory/cbc:Percent", ns).InnerXml);
                         }
                         catch (Exception ex1) { }
                         try {
-                            s.Rabat = decimal.Parse(e.SelectSingleNode("./cac:AllowanceCharge/cbc:MultiplierFactorNumeric", ns).InnerXml.Replace('.',','));
+                            s.Rabat = XmlConvert.ToDecimal(e.SelectSingleNode("./cac:AllowanceCharge/cbc:MultiplierFactorNumeric", ns).InnerXml);
                         }
                         catch(Exception ex1){}
                         try

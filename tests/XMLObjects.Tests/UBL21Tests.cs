@@ -79,5 +79,30 @@ namespace XMLObjects.Tests
                 (ubl.SenderOib, ubl.ReceiverOib, ubl.EmailPrimatelja, ubl.OutgoingInvoice.ElectronicID, ubl.TipRacuna));
             Assert.Throws<ArgumentException>(() => new UBL21Short("1", "", "2", "", emails, Path.Combine(dir, "nema.pdf"), "E-2"));
         }
+
+        [Fact]
+        public void AttachmentIsWrittenToDisk()
+        {
+            string dir = Sample.NewFolder();
+            var ubl = new UBL21(Sample.Save(Sample.Build(), dir));
+            string dest = Path.Combine(dir, "prilog.bin");
+
+            ubl.SaveAttachmentContentToDisk(ubl.AttachedDocuments[1], dest);
+
+            Assert.Equal(Sample.Extra1, File.ReadAllBytes(dest));
+        }
+
+        [Fact]
+        public void EnvelopeWithoutNamespaceIsRead()
+        {
+            string path = Sample.Save(Sample.Build(), Sample.NewFolder());
+            File.WriteAllText(path, File.ReadAllText(path).Replace(" xmlns=\"http://fina.hr/eracun/erp/OutgoingInvoicesData/v3.2\"", ""));
+
+            var ubl = new UBL21(path);
+            Assert.Equal("12345678901", ubl.Header.SupplierID);
+            Assert.Equal("98765432109", ubl.OutgoingInvoice.BuyerID);
+            Assert.Equal(("1-1-1", "98765432109"), (ubl.InterniBroj, ubl.ReceiverOib));
+            Assert.Equal(Sample.Extra2, ubl.Attachments.Last().Sadrzaj);
+        }
     }
 }

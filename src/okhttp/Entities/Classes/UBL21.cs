@@ -80,6 +80,10 @@ namespace XMLObjects
             //Ovo može oboje
             if (canDeserialize) {
                 xs = new XmlSerializer(typeof(OutgoingInvoicesData), defaultNamespace);
+            } else {
+                var noNamespace = new XmlAttributeOverrides();
+                noNamespace.Add(typeof(OutgoingInvoicesData), new XmlAttributes { XmlRoot = new XmlRootAttribute(nameof(OutgoingInvoicesData)) });
+                xs = new XmlSerializer(typeof(OutgoingInvoicesData), noNamespace);
             }
         }
 
@@ -280,7 +284,7 @@ namespace XMLObjects
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == nameof(AttachedDocument)) {
                         if (i == index) {
                             while (reader.Read()) {
-                                if (reader.NodeType == XmlNodeType.Element && reader.Name == "EmbeddedDocumentBinaryObject") {
+                                if (reader.NodeType == XmlNodeType.Element && reader.Name == "cbc:EmbeddedDocumentBinaryObject") {
                                     reader.MoveToContent();
                                     const int length = 4096;
                                     byte[] charBuffer = new byte[length];
@@ -291,6 +295,7 @@ namespace XMLObjects
                                             bw.Write(charBuffer, 0, read);
                                         }
                                     }
+                                    return;
                                 }
                             }
                             break;
