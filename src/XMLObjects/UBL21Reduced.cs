@@ -222,7 +222,22 @@ namespace XMLObjects
         {
             get
             {
-                throw new NotSupportedException();
+                foreach (var line in data.InvoiceEnvelope.Invoice.InvoiceLine)
+                {
+                    var tax = line.TaxTotal.Count > 0 && line.TaxTotal[0].TaxSubtotal.Count > 0 ? line.TaxTotal[0].TaxSubtotal[0].TaxCategory : null;
+                    yield return new InvoiceLine()
+                    {
+                        RedniBroj = line.ID,
+                        Naziv = line.Item?.Name,
+                        Kolicina = line.InvoicedQuantity?.Value ?? 0,
+                        Mj = line.InvoicedQuantity?.unitCode,
+                        Cijena = line.Price?.PriceAmount?.Value ?? 0,
+                        CijenaPostoji = line.Price?.PriceAmount != null,
+                        Iznos = line.LineExtensionAmount?.Value ?? 0,
+                        Rabat = line.AllowanceCharge?.Percentage ?? 0,
+                        PDV = tax?.Percent ?? 0
+                    };
+                }
             }
             set
             {

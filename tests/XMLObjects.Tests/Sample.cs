@@ -51,5 +51,44 @@ namespace XMLObjects.Tests
             ubl.Save(path);
             return path;
         }
+
+        public static XMLObjects.UBLReduced.OutgoingInvoice BuildReduced()
+        {
+            var data = XMLObjects.Factories.UBLReducedFactory.Create();
+            var invoice = data.InvoiceEnvelope.Invoice;
+            invoice.ProfileID = "MojEracunInvoice-reduced-1.0";
+            invoice.ID = "R-1";
+            invoice.IssueDate = new DateTime(2026, 12, 1);
+            invoice.DocumentCurrencyCode = "EUR";
+            invoice.AccountingSupplierParty.Party.CompanyID = "12345678901";
+            invoice.AccountingCustomerParty.Party.CompanyID = "98765432109";
+            var line = new XMLObjects.UBLReduced.OutgoingInvoiceInvoiceEnvelopeInvoiceInvoiceLine { ID = "1" };
+            line.InvoicedQuantity.Value = 3;
+            line.InvoicedQuantity.unitCode = "H87";
+            line.LineExtensionAmount.Value = 30;
+            line.AllowanceCharge.Percentage = 5;
+            line.Item.Name = "Roba";
+            line.Item.AdditionalItemProperty.Name = "Boja";
+            line.Item.AdditionalItemProperty.Value = "plava";
+            line.Price.PriceAmount.Value = 10.5m;
+            var tax = new XMLObjects.UBLReduced.TaxTotalLineType();
+            tax.TaxSubtotal.Add(new XMLObjects.UBLReduced.TaxSubtotalType());
+            tax.TaxSubtotal[0].TaxCategory.Percent = 13;
+            line.TaxTotal.Add(tax);
+            invoice.InvoiceLine.Add(line);
+            var doc = new XMLObjects.UBLReduced.OutgoingInvoiceAttachedDocument { ID = "D-1", ParentDocumentID = "R-1" };
+            doc.Attachment.EmbeddedDocumentBinaryObject.filename = "racun.pdf";
+            doc.Attachment.EmbeddedDocumentBinaryObject.mimeCode = "application/pdf";
+            doc.Attachment.EmbeddedDocumentBinaryObject.Value = Pdf;
+            data.AttachedDocumentEnvelope.Add(doc);
+            return data;
+        }
+
+        public static string SaveReduced(string dir)
+        {
+            string path = Path.Combine(dir, "reduced.xml");
+            new XMLObjects.Factories.XmlFactory(typeof(XMLObjects.UBLReduced.OutgoingInvoice)).SaveToFile(BuildReduced(), path, 4096);
+            return path;
+        }
     }
 }

@@ -9,17 +9,17 @@ namespace XMLObjects.Validation
 	{
 		private static readonly Dictionary<string, SchemaType> schemaTypes = new Dictionary<string, SchemaType>()
 		{
-			{ "PrilaRenInvoice", SchemaType.HRInvoice },
-			{ "PrilaRenInvoice-short", SchemaType.HRInvoice },
-			{ "PrilaRenInvoice-reduced", SchemaType.UBLReduced },
+			{ "MojEracunInvoice", SchemaType.HRInvoice },
+			{ "MojEracunInvoice-short", SchemaType.HRInvoice },
+			{ "MojEracunInvoice-reduced", SchemaType.UBLReduced },
 			{ "FinaInvoice", SchemaType.HRInvoice }
 		};
 		
 		private static readonly IDictionary<string, Type> versionTypes = new Dictionary<string, Type>
 		{
-			{ "PrilaRenInvoice", typeof(UBL21) },
-			{ "PrilaRenInvoice-short", typeof(UBL21Short) },
-			{ "PrilaRenInvoice-reduced", typeof(UBL21Reduced) },
+			{ "MojEracunInvoice", typeof(UBL21) },
+			{ "MojEracunInvoice-short", typeof(UBL21Short) },
+			{ "MojEracunInvoice-reduced", typeof(UBL21Reduced) },
 			{ "FinaInvoice", typeof(UBL21) }
 		};
 
