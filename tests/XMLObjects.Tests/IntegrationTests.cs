@@ -8,6 +8,27 @@ namespace XMLObjects.Tests
 {
     public class IntegrationTests
     {
+        public const string Adresar = "<ArrayOfMerAdresar>"
+            + "<merAdresar><OIB>11111111111</OIB><PJ>PJ1</PJ><Email>a@example.hr</Email></merAdresar>"
+            + "<merAdresar><OIB>22222222222</OIB><Email>b@example.hr</Email></merAdresar></ArrayOfMerAdresar>";
+        public const string SBList = "<ArrayOfMerSBList>"
+            + "<merSBList><Type>B2B</Type><Naziv>Tvrtka d.o.o.</Naziv><OIB>11111111111</OIB><PJ>PJ1</PJ></merSBList>"
+            + "<merSBList><Type>B2G</Type><Naziv>Grad</Naziv><OIB>22222222222</OIB></merSBList></ArrayOfMerSBList>";
+
+        [Fact]
+        public void AddressBookAndSBListAreParsed()
+        {
+            var adresar = merAdresar.ParseList(Adresar);
+            Assert.Equal(2, adresar.Count);
+            Assert.Equal(("11111111111", "PJ1", "a@example.hr"), (adresar[0].OIB, adresar[0].PJ, adresar[0].Email));
+            Assert.Equal(("22222222222", "", "b@example.hr"), (adresar[1].OIB, adresar[1].PJ, adresar[1].Email));
+
+            var sb = merSBList.ParseList(SBList);
+            Assert.Equal(2, sb.Count);
+            Assert.Equal(("B2B", "Tvrtka d.o.o.", "11111111111", "PJ1"), (sb[0].Type, sb[0].Naziv, sb[0].OIB, sb[0].PJ));
+            Assert.Equal(("B2G", "Grad", "22222222222", ""), (sb[1].Type, sb[1].Naziv, sb[1].OIB, sb[1].PJ));
+        }
+
         [Fact]
         public void XadesPropertiesHoldTheSignatureValues()
         {

@@ -84,6 +84,7 @@ namespace XMLObjects.Validation
 		private void Init()
 		{
 			settings = new XmlReaderSettings();
+			settings.Schemas.XmlResolver = new XmlUrlResolver();
 
 			var schemaPath = PlatformHelper.GetPath(
 				!string.IsNullOrEmpty(_schemaPath)
@@ -378,7 +379,7 @@ namespace XMLObjects.Validation
 		{
 			return System.Net.WebUtility.HtmlEncode(Message)
 				.Replace(Environment.NewLine, "<br />")
-				.Replace("Error", "<span style='color: #FF0000'>Error</span>")
+				.Replace("ERROR", "<span style='color: #FF0000'>ERROR</span>")
 				.Replace("Warning", "<span style='color: #FFAA00'>Warning</span>");
 		}
 	}
