@@ -15,7 +15,7 @@ namespace XMLObjects.Helpers.Transformers
     public class XmlTransformer
     {
         protected string xsiFn;
-        protected string xsiRemoveEmpty = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources\\Transformations\\RemoveEmptyNodes.xslt");
+        protected string xsiRemoveEmpty = PlatformHelper.GetPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources\\Transformations\\RemoveEmptyNodes.xslt"));
 
         public virtual void Transform(string sourceFn, string destFn, string profileID, bool removeEmpty = false)
         {
@@ -60,7 +60,7 @@ namespace XMLObjects.Helpers.Transformers
 
         protected virtual void SetXsi(string source, string target)
         {
-            string xsiPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Format("Resources\\Transformations\\{1}\\{0}.xslt", source, target));
+            string xsiPath = PlatformHelper.GetPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Format("Resources\\Transformations\\{1}\\{0}.xslt", source, target)));
 
             if (File.Exists(xsiPath))
             {

@@ -1,0 +1,13 @@
+<?xml version="1.0" encoding="utf-8"?>
+<!-- Converts a MojEracunInvoice invoice to FinaInvoice: a copy whose cbc:ProfileID is FinaInvoice. -->
+<xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform"
+                xmlns:cbc="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2">
+  <xsl:template match="@*|node()">
+    <xsl:copy>
+      <xsl:apply-templates select="@*|node()"/>
+    </xsl:copy>
+  </xsl:template>
+  <xsl:template match="cbc:ProfileID">
+    <xsl:copy>FinaInvoice</xsl:copy>
+  </xsl:template>
+</xsl:stylesheet>
