@@ -12,7 +12,10 @@ namespace XMLObjects.Tests
         [Fact]
         public void WrittenInvoiceReadsBack()
         {
-            string path = Sample.Save(Sample.Build(), Sample.NewFolder());
+            UBL21 built = Sample.Build();
+            Assert.Contains("<cbc:CompanyID>12345678901</cbc:CompanyID>", built.ToString());
+            Assert.Contains("<SupplierID>12345678901</SupplierID>", built.GetData().Dump());
+            string path = Sample.Save(built, Sample.NewFolder());
 
             var ubl = new UBL21(path);
             Assert.Equal("12345678901", ubl.SenderOib);
