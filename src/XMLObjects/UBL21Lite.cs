@@ -53,7 +53,7 @@ namespace XMLObjects
 
         private void Set(string selector, string value)
         {
-            (doc.SelectSingleNode(selector, ns) as XmlElement).InnerText = value;
+            ((doc.SelectSingleNode(selector, ns) as XmlElement) ?? throw new NotSupportedException()).InnerText = value;
         }
 
         private XmlElement ParentXmlElement(string element, string q)
@@ -105,10 +105,12 @@ namespace XMLObjects
             get
             {
                 var s = Get("//cbc:PaymentDueDate");
+                if (string.IsNullOrEmpty(s)) return null;
                 return XmlConvert.ToDateTime(s, "yyyy-MM-dd");
             }
             set
             {
+                if (!value.HasValue) return;
                 var d = XmlConvert.ToString(value.Value, "yyyy-MM-dd");
                 Set("//cbc:PaymentDueDate", d);
             }
@@ -187,7 +189,7 @@ namespace XMLObjects
             {
                 if (value != null)
                 {
-                    if (value.Count > 1)
+                    if (value.Count != 1)
                     {
                         StringBuilder b = new StringBuilder();
                         foreach (var item in value)
@@ -250,7 +252,7 @@ namespace XMLObjects
             }
             set
             {
-                Attachments = value;
+                throw new NotSupportedException();
             }
         }
 
@@ -308,7 +310,7 @@ namespace XMLObjects
             }
             set
             {
-                Stavke = value;
+                throw new NotSupportedException();
             }
         }
 

@@ -47,6 +47,9 @@ namespace XMLObjects.Tests
             Assert.Equal("CN=Test CA", xml.SelectSingleNode("//ds:X509IssuerName", ns).InnerText);
             Assert.Equal("26", xml.SelectSingleNode("//ds:X509SerialNumber", ns).InnerText);
             Assert.Equal("BAU=", xml.SelectSingleNode("//xades:EncapsulatedTimeStamp", ns).InnerText);
+
+            xml = new XadesXml(DateTime.UtcNow, new byte[1], "CN=Test CA", "0123456789ABCDEF01", new byte[1]).GetXml();
+            Assert.Equal("20988295479420645121", xml.SelectSingleNode("//ds:X509SerialNumber", ns).InnerText);
         }
 
         [Fact]

@@ -41,6 +41,12 @@ namespace XMLObjects.Tests
             var ubl = new UBL21(saved);
             Assert.Equal(("2-2-2", "33333333333"), (ubl.InterniBroj, ubl.ReceiverOib));
             Assert.Equal(new[] { "z@example.hr", "x@example.hr", "y@example.hr" }, ubl.EmailoviPrimatelja);
+
+            Assert.Throws<NotSupportedException>(() => lite.Stavke = new List<IInvoiceLine>());
+            Assert.Throws<NotSupportedException>(() => lite.Attachments = new List<IAttachedDocument>());
+            var noDue = Sample.Build();
+            noDue.Invoice.PaymentMeans = null;
+            Assert.Null(new UBL21Lite(Sample.Save(noDue, dir, "nodue.xml")).DatumDospjeca);
         }
     }
 }

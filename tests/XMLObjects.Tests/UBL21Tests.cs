@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using XMLObjects;
 using XMLObjects.Abstract;
 using Xunit;
@@ -44,6 +45,9 @@ namespace XMLObjects.Tests
             Assert.Equal("prilog1.txt", attachments[0].Naziv);
             Assert.Equal("text/plain", attachments[0].MimeCode);
             Assert.Equal(Sample.Extra1, attachments[0].Sadrzaj);
+
+            File.WriteAllText(path, Regex.Replace(File.ReadAllText(path), ">\\s+<", "><"));
+            Assert.Equal(new[] { "prilog1.txt", "prilog2.txt" }, new UBL21(path).Attachments.Select(a => a.Naziv));
         }
 
         [Fact]
@@ -63,6 +67,11 @@ namespace XMLObjects.Tests
             Assert.Equal("11111111111", read.SenderOib);
             Assert.Equal("22222222222", read.ReceiverOib);
             Assert.Equal(Sample.Pdf, read.PDFInvoice);
+
+            string bare = Path.Combine(Path.GetDirectoryName(path), "bare.xml");
+            using (var ubl = UBL21.CreateNewInstance(bare))
+                ubl.Save();
+            Assert.Empty(new UBL21(bare).AttachedDocuments);
         }
 
         [Fact]

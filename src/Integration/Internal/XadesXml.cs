@@ -14,7 +14,7 @@ namespace Integration.Entities {
             _signingTime = SigningTime;
             _digestValue = DigestValue;
             _X509IssuerName = X509IssuerName;
-            _X509SerialNumber = ((UInt32.Parse(X509SerialNumber, System.Globalization.NumberStyles.HexNumber)).ToString());
+            _X509SerialNumber = ((System.Numerics.BigInteger.Parse("0" + X509SerialNumber, System.Globalization.NumberStyles.HexNumber)).ToString());
             _encapsulatedTimeStamp = EncapsulatedTimeStamp;
 
             SignedPropertiesId = "SignedProperties-" + Guid.NewGuid().ToString();

@@ -126,7 +126,8 @@ namespace XMLObjects.Validation
 					MaxCharactersFromEntities = 1024 * 4,
 					ValidationType = ValidationType.Schema
 				};
-				settings.Schemas.Add(null, XmlReader.Create(GetPath(SchemaType.xmldsig_core_schema), xdsigSettings));
+				using (var xdsig = XmlReader.Create(GetPath(SchemaType.xmldsig_core_schema), xdsigSettings))
+					settings.Schemas.Add(null, xdsig);
 				settings.Schemas.Compile();
 			}
 

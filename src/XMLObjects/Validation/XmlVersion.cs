@@ -67,6 +67,11 @@ namespace XMLObjects.Validation
 				throw new ArgumentNullException("ProfileID not initiated");
 			}
 
+			if (!schemaTypes.ContainsKey(ProfileID.ID))
+			{
+				throw new ArgumentOutOfRangeException("Nepoznat ProfileID! Moguće vrijednosti: " + string.Join(", ", schemaTypes.Keys));
+			}
+
 			return schemaTypes[ProfileID.ID];
 		}
 

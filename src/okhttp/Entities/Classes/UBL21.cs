@@ -54,12 +54,20 @@ namespace XMLObjects
             if (UBLInvoiceAction == UBLInvoiceAction.Reader) {
                 this._path = path;
                 this.stream = new FileStream(_path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                Init();
-                LoadXml();
+                try {
+                    Init();
+                    LoadXml();
+                }
+                catch (Exception) {
+                    this.stream.Dispose();
+                    throw;
+                }
             } else {
                 this._path = path;
                 using (this.stream = new FileStream(_path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite)) {
                     this.data = new OutgoingInvoicesData();
+                    this.Invoice = new Invoice();
+                    this.AttachedDocuments = new List<AttachedDocument>();
                     var x = new XmlSerializer(typeof(OutgoingInvoicesData), defaultNamespace);
                     x.Serialize(this.stream, data);
                 }
@@ -133,7 +141,7 @@ namespace XMLObjects
                 var reader = XmlReader.Create(fs, xrs);
                 List<T> ret = new List<T>();
                 while (reader.Read()) {
-                    if (reader.NodeType == XmlNodeType.Element && reader.Name == typeof(T).Name) {
+                    while (reader.NodeType == XmlNodeType.Element && reader.Name == typeof(T).Name) {
                         XmlSerializer serializer = new XmlSerializer(typeof(T));
                         ret.Add((T)serializer.Deserialize(reader));
                     }
@@ -180,9 +188,9 @@ namespace XMLObjects
                 while (reader.Read()) {
                     XmlNodeType nType = reader.NodeType;
                     if (nType == XmlNodeType.Element && reader.Name.Equals(elem)) {
-                        if (string.IsNullOrEmpty(attribute) ? true : (reader.GetAttribute(attribute).Equals(value))) {
+                        if (string.IsNullOrEmpty(attribute) ? true : (string.Equals(reader.GetAttribute(attribute), value))) {
                             ret = new XmlDocument();
-                            XmlNode node = ret.ReadNode(reader);
+                            XmlNode node = ret.ReadNode(reader.ReadSubtree());
                             ret.AppendChild(node);
                         }
                     }
